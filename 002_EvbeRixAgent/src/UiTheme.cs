@@ -90,7 +90,7 @@ public static class UiTheme
                 if (kind == "primary")
                 {
                     button.BackColor = p.Accent;
-                    button.ForeColor = themeButtonText(p.Accent);
+                    button.ForeColor = ButtonTextColor(p.Accent);
                 }
                 else if (kind == "danger")
                 {
@@ -125,7 +125,7 @@ public static class UiTheme
         }
     }
 
-    private static Color themeButtonText(Color background)
+    private static Color ButtonTextColor(Color background)
     {
         // GetBrightness is HSL lightness, (max + min) / 510, so (214, 176, 80) gives about 0.58
         // and gets dark text, while (18, 162, 196) gives about 0.42 and gets white.
